@@ -19,5 +19,7 @@ out=$(post btnEncrypt Hi)
 check encrypt 'value="620-950" name="txtResult"' "$out"
 check message 'Record Encrypted Successfully' "$out"
 check stored "^$((before + 1))$" "$(rows)"
+check unicode 'value="260750" name="txtResult"' "$(post btnEncrypt 日)"
+check invalid 'Record Not Decrypted' "$(post btnDecrypt abc)"
 echo "$pass passed, $fail failed"
 [ $fail = 0 ]

@@ -43,7 +43,16 @@ public partial class _Default : System.Web.UI.Page
 
     protected void Decrypt_Click(object sender, EventArgs e)
     {
-        txtResult.Text = DecriptText(txtEncrypt.Text);
+        try
+        {
+            txtResult.Text = DecriptText(txtEncrypt.Text);
+        }
+        catch (Exception)
+        {
+            txtResult.Text = "";
+            lblmsg.Text = "Record Not Decrypted";
+            ScriptManager.RegisterStartupScript(this, this.GetType(), "displayalertmessage", "Showalert();", true);
+        }
     }
 
     #region "supporting functions"
@@ -69,7 +78,7 @@ public partial class _Default : System.Web.UI.Page
             }
             ChrSt = Pwd[I]; // '一文字ずつになる
 
-            int K = Strings.Asc(ChrSt); // シフトコード変更
+            int K = Strings.AscW(ChrSt); // シフトコード変更
             K = K * 20;
             K = K / 2;
             K = K - 100;
