@@ -107,8 +107,7 @@ public partial class _Default : System.Web.UI.Page
         string[] Nums = System.Text.RegularExpressions.Regex.Split(password.Trim(), "-"); //先頭と末尾のスペースを破棄
         for (int i = 0; i < Nums.Length; i++)
         {
-            int num = 0;
-            num = Convert.ToInt32(Nums[i]) + 100;
+            int num = Convert.ToInt32(Nums[i]) + 100;
             num = num * 2;
             num = num / 20;
             Val = Convert.ToString(Strings.ChrW(num));
